@@ -15,9 +15,9 @@ using System.Configuration;
 using System.IO;
 using System.Data.OleDb;
 
-public class DatabaseAccess
+public class db
 {
-	public DatabaseAccess()
+	public db()
 	{
 	}
 
@@ -371,9 +371,11 @@ public class DatabaseAccess
 		  com.CommandText = "select * from adminTable where adminName=? and adminPass=?";
 		  com.Parameters.AddWithValue("@adminName", userName ?? "");
 		  com.Parameters.AddWithValue("@adminPass", pass ?? "");
-		  int num = com.ExecuteNonQuery();
+		  OleDbDataReader odr = com.ExecuteReader();
+		  bool found = odr.Read();
+		  odr.Close();
 		  con.Close();
-		  if(num > -1)
+		  if(found)
 		  {
 			  return true;
 		  }
@@ -564,7 +566,7 @@ public class DatabaseAccess
          con.Open();
          OleDbCommand com = new OleDbCommand();
          com.Connection = con;
-         com.CommandText = "delete myMenu where menuID=" + menuID;
+         com.CommandText = "delete from myMenu where menuID=" + menuID;
          com.ExecuteNonQuery();
          con.Close();
          return true;
@@ -576,10 +578,12 @@ public class DatabaseAccess
          con.Open();
          OleDbCommand com = new OleDbCommand();
          com.Connection = con;
-         com.CommandText = "select * from soft where menuID" + menuID;
-         int num = com.ExecuteNonQuery();
+         com.CommandText = "select * from soft where softClass=" + menuID;
+         OleDbDataReader odr = com.ExecuteReader();
+         bool found = odr.Read();
+         odr.Close();
          con.Close();
-         if (num > -1)
+         if (found)
          {
              return true;
          }
@@ -681,7 +685,7 @@ public class DatabaseAccess
          con.Open();
          OleDbCommand com = new OleDbCommand();
          com.Connection = con;
-         com.CommandText = "delete BBS_menu where menuID=" + menuID;
+         com.CommandText = "delete from BBS_menu where menuID=" + menuID;
          com.ExecuteNonQuery();
          con.Close();
          return true;
@@ -693,10 +697,12 @@ public class DatabaseAccess
          con.Open();
          OleDbCommand com = new OleDbCommand();
          com.Connection = con;
-         com.CommandText = "select * from BBS_menu where menuID" + menuID;
-         int num = com.ExecuteNonQuery();
+         com.CommandText = "select * from BBS_menu where belong=" + menuID;
+         OleDbDataReader odr = com.ExecuteReader();
+         bool found = odr.Read();
+         odr.Close();
          con.Close();
-         if (num > -1)
+         if (found)
          {
              return true;
          }
@@ -728,7 +734,7 @@ public class DatabaseAccess
          con.Open();
          OleDbCommand com = new OleDbCommand();
          com.Connection = con;
-         com.CommandText = "delete BBS_nt where ntID=" + ntID;
+         com.CommandText = "delete from BBS_nt where ntID=" + ntID;
          com.ExecuteNonQuery();
          con.Close();
          return true;

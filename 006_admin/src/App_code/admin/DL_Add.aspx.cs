@@ -55,7 +55,11 @@ public class admin_DL_Add : System.Web.UI.Page
         {
             FileUpload2.SaveAs(Server.MapPath("~/softImg/") + FileUpload2.FileName);
         }
-        if (db.DL_Modify(TextBox1.Text, TextBox2.Text, "~/softImg/" + FileUpload2.FileName, DropDownList1.SelectedItem.Value.ToString(), TextBox3.Text, TextBox4.Text, TextBox5.Text, Label1.Text, theID))
+        if (theID == 0 && db.DL_Add(TextBox1.Text, TextBox2.Text, "~/softImg/" + FileUpload2.FileName, DropDownList1.SelectedItem.Value.ToString(), TextBox3.Text, TextBox4.Text, TextBox5.Text, Label1.Text))
+        {
+            Response.Write("<script>alert('添加成功')</script>");
+        }
+        else if (db.DL_Modify(TextBox1.Text, TextBox2.Text, "~/softImg/" + FileUpload2.FileName, DropDownList1.SelectedItem.Value.ToString(), TextBox3.Text, TextBox4.Text, TextBox5.Text, Label1.Text, theID))
         {
             Response.Write("<script>alert('修改成功')</script>");
         }

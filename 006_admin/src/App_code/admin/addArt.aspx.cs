@@ -44,9 +44,16 @@ public class admin_addArt : System.Web.UI.Page
     }
     protected void Button1_Click(object sender, EventArgs e)
     {
-        if (db.artModify(int.Parse(Label1.Text), TextBox1.Text, TextBox2.Text, DropDownList1.SelectedItem.Text, m_myWebTextPane.XMLNText, TextBox3.Text,TextBox4.Text))
+        if (db.artModify(int.Parse(Label1.Text), TextBox1.Text, TextBox2.Text, TextBox3.Text, m_myWebTextPane.XMLNText, DropDownList1.SelectedItem.Value,TextBox4.Text))
         {
             Response.Write("<script>alert('修改成功！')</script>");
+        }
+    }
+    protected void Button2_Click(object sender, EventArgs e)
+    {
+        if (db.addArticle(TextBox1.Text, TextBox2.Text, TextBox3.Text, m_myWebTextPane.XMLNText, DropDownList1.SelectedItem.Value, TextBox4.Text))
+        {
+            Response.Write("<script>alert('添加成功！')</script>");
         }
     }
 }

@@ -21,7 +21,7 @@ public class admin_dbbackup : System.Web.UI.Page
             Response.Redirect("login.aspx");
         }
         // 定义后缀
-        string houzhui = System.DateTime.Now.ToShortDateString().Replace("-", "").Trim();
+        string houzhui = System.DateTime.Now.ToShortDateString().Replace("-", "").Replace("/", "").Trim();
         TextBox1.Text = houzhui + ".mdb";
     }
     protected void Button1_Click(object sender, EventArgs e)

@@ -1,7 +1,7 @@
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
-public partial class showList
+public partial class showDetail
 {
     protected myHeader MyHeader1;
     protected Label Label2;

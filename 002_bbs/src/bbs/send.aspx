@@ -1,0 +1,12 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="bbs_send" %>
+<html>
+<head runat="server"><title>发新帖</title></head>
+<body>
+<form id="form1" runat="server">
+    <p>日期：<asp:Label ID="Label1" runat="server" /></p>
+    <p>标题：<asp:TextBox ID="TextBox1" runat="server" /></p>
+    <p>内容：<asp:TextBox ID="TextBox2" runat="server" TextMode="MultiLine" Rows="8" Columns="60" /></p>
+    <asp:Button ID="Button1" runat="server" Text="发 帖" OnClick="Button1_Click" />
+</form>
+</body>
+</html>
