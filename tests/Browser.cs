@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Xunit;
@@ -12,7 +13,13 @@ using Xunit;
 public class Browser
 {
     static readonly Uri Root = new Uri(Environment.GetEnvironmentVariable("SITE_URL") ?? "http://127.0.0.1:8081/");
-    readonly HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { Timeout = TimeSpan.FromMinutes(2) };
+    readonly HttpClient http = new HttpClient(new SocketsHttpHandler
+    {
+        CookieContainer = new CookieContainer(),
+        // the BBS cookie holds the user name as UTF-8, as a browser keeps it
+        RequestHeaderEncodingSelector = (name, request) => Encoding.UTF8,
+        ResponseHeaderEncodingSelector = (name, request) => Encoding.UTF8
+    }) { Timeout = TimeSpan.FromMinutes(2) };
     Uri url;
     public string Page;
 
@@ -45,6 +52,11 @@ public class Browser
         }
         string action = WebUtility.HtmlDecode(Regex.Match(Page, "<form [^>]*action=\"([^\"]*)\"").Groups[1].Value);
         return Read(http.PostAsync(new Uri(url, action), form).Result);
+    }
+
+    public byte[] Bytes(string path)
+    {
+        return http.GetByteArrayAsync(new Uri(Root, path)).Result;
     }
 
     string Read(HttpResponseMessage response)

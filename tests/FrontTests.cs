@@ -11,6 +11,7 @@ public class FrontTests
         Assert.Contains("href=\"showDetail.aspx?artID=1\"><span id=\"Label5\">[本站开通] 本站今天正式开通，设有新闻、论坛和下载中心，欢迎大家常来看看，也欢迎在论坛里留下您的意见和建议。谢谢...</span>", page);
         Assert.Matches("<title>\\s*新闻网\\s*</title><meta name=\"keywords\" content=\"新闻,论坛,下载\"", page);
         Assert.Contains("<span id=\"MyHeader1_Label1\">广告位招租</span>", page);
+        Assert.Matches("<img src=\"logo.svg\" />\\s*<a href=\"showDetail.aspx\\?artID=2\">足球联赛开幕</a>", page);
     }
 
     [Fact]
@@ -46,13 +47,11 @@ public class FrontTests
     {
         var b = new Browser();
         b.Get("");
+        Assert.Contains("关于 &lt;b&gt;x&lt;/b&gt; 的结果", b.Post("MySearch1$TextBox1", "<b>x</b>", "MySearch1$Button1", "搜索文章"));
         string page = b.Post("MySearch1$TextBox1", "联赛", "MySearch1$Button1", "搜索文章");
         Assert.Contains("以下是您搜索关于 联赛 的结果信息。", page);
         Assert.Contains("足球联赛开幕", page);
         Assert.Contains("篮球联赛收官", page);
         Assert.DoesNotContain(">本站开通<", page);
-
-        page = b.Get("search_result.aspx?keyWord=" + System.Uri.EscapeDataString("<b>x</b>"));
-        Assert.Contains("关于 &lt;b&gt;x&lt;/b&gt; 的结果", page);
     }
 }

@@ -2,7 +2,7 @@
 -- download classes with three items.
 insert into menu(menuName, hasAD) values('体育', 'false');
 insert into adTable(admenuID, adContent) values(1, '新闻栏目广告');
-insert into article(title, [from], [date], content, bigClass, keyWord) values('足球联赛开幕', '体育报', '2026/12/01', '足球联赛今天开幕。', 2, '联赛');
+insert into article(title, [from], [date], content, bigClass, keyWord, img) values('足球联赛开幕', '体育报', '2026/12/01', '足球联赛今天开幕。', 2, '联赛', '~/logo.svg');
 insert into article(title, [from], [date], content, bigClass, keyWord) values('篮球联赛收官', '新闻社', '2026/12/02', '篮球联赛今天收官。', 1, '联赛');
 insert into BBS_menu(menuName, belong) values('灌水区', 0);
 insert into BBS_menu(menuName, belong) values('建议区', 0);
