@@ -4,7 +4,7 @@ PORT = 8080
 FCGI = 9000
 SCHEMA = 003_App/src/App/App_Data/schema.sql
 SOURCES = $(shell find 00[1-7]_* stubs -name '*.cs')
-# each part's source folder and the URL folder its markup is served from
+# each part's source folder and the URL folder its markup is served from (and the xprint stand-in)
 PARTS = 003_App/src/App:. 004_web/src/web:. 001_part/src:part 002_bbs/src/bbs:bbs \
 	005_downLoad/src/downLoad:download 006_admin/src/App_code/admin:admin stubs:download
 
