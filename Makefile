@@ -40,6 +40,6 @@ test: all
 	rm -rf build/test && cp -r $(SITE) build/test && rm build/test/App_Data/data.mdb
 	cat $(SCHEMA) tests/data.sql | sqlite3 build/test/App_Data/data.mdb
 	setsid $(MAKE) -s serve SITE=build/test PORT=8081 FCGI=9001 & \
-		SITE_URL=http://127.0.0.1:8081/ dotnet test tests; rc=$$?; kill -- -$$!; exit $$rc
+		SITE_URL=http://127.0.0.1:8081/ SITE_DATA=$(abspath build/test/App_Data/data.mdb) dotnet test tests; rc=$$?; kill -- -$$!; exit $$rc
 
 .PHONY: all deps run serve test

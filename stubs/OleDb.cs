@@ -90,6 +90,7 @@ namespace System.Data.OleDb
 
         internal OleDbDataReader(SqliteDataReader inner) { this.inner = inner; }
         public bool Read() { return inner.Read(); }
+        public object this[int i] { get { return inner[i]; } }
         public void Close() { inner.Close(); }
     }
 

@@ -50,9 +50,12 @@ public class AdminCatalogTests
 
         b.Get("admin/DL_Add.aspx?softID=" + soft);
         Assert.Contains("value=\"听歌\"", b.Page);
+        Assert.Contains("value=\"http://a.example/mp1\"", b.Page);
         Assert.Contains("修改成功", b.Post("TextBox1", "听歌2", "TextBox2", "4MB", "DropDownList1", id, "TextBox3", "新简介",
             "TextBox4", "http://a.example/mp0", "TextBox5", "http://a.example/mp2", "Button1", "提 交"));
-        Assert.Contains("xprint(0,400,'http://a.example/mp2'", b.Get("download/showDetail.aspx?softID=" + soft));
+        string detail = b.Get("download/showDetail.aspx?softID=" + soft);
+        Assert.Contains("xprint(0,400,'http://a.example/mp2'", detail);
+        Assert.Contains("src=\"../softImg/FileUpload2.png\"", detail);
 
         b.Get("admin/DL_menu.aspx");
         Assert.Contains("请先删除目录下的软件", b.Post(b.RowButton(int.Parse(id)), "删 除"));

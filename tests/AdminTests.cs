@@ -13,6 +13,8 @@ public class AdminTests
         Assert.DoesNotContain("登陆成功", page);
         Assert.Contains("id=\"TextBox1\"", b.Get("admin/default.aspx"));
         Assert.Contains("id=\"TextBox1\"", b.Get("admin/article.aspx"));
+        foreach (string p in new[] { "DL_menu", "DL_Add", "BBS_bk", "BBS_bk_Add" })
+            Assert.Contains("后台登陆", b.Get("admin/" + p + ".aspx"));
     }
 
     [Fact]
@@ -57,15 +59,16 @@ public class AdminTests
     }
 
     [Fact]
-    public void RestoreBringsBackTheBackup()
+    public void RestoreBringsBackTheNamedBackup()
     {
         var b = Browser.Admin();
         b.Get("admin/dbbackup.aspx");
-        Assert.Contains("备份成功", b.Post("Button1", "备 份"));
+        Assert.Contains("备份成功", b.Post("TextBox1", "before.mdb", "Button1", "备 份"));
         b.Get("admin/menu.aspx");
         Assert.Contains(">备份后<", b.Post("TextBox1", "备份后", "Button1", "添 加"));
         b.Get("admin/dbbackup.aspx");
-        Assert.Contains("还原成功", b.Post("Button2", "还 原"));
+        Assert.Contains("备份成功", b.Post("TextBox1", "after.mdb", "Button1", "备 份"));
+        Assert.Contains("还原成功", b.Post("TextBox1", "before.mdb", "Button2", "还 原"));
         Assert.DoesNotContain("备份后", b.Get("admin/menu.aspx"));
     }
 }

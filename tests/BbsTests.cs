@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -7,8 +9,8 @@ public class BbsTests
     {
         var b = new Browser();
         b.Get("bbs/login.aspx");
-        Assert.Contains("注册成功", b.Post("TextBox1", name, "TextBox2", "pw", "Button2", "注 册"));
-        Assert.Contains("登陆成功", b.Post("TextBox1", name, "TextBox2", "pw", "Button1", "登 陆"));
+        Assert.Contains("注册成功", b.Post("TextBox1", name, "TextBox2", "pass-word", "Button2", "注 册"));
+        Assert.Contains("登陆成功", b.Post("TextBox1", name, "TextBox2", "pass-word", "Button1", "登 陆"));
         return b;
     }
 
@@ -20,11 +22,14 @@ public class BbsTests
     }
 
     [Fact]
-    public void RegisterThenLogIn()
+    public void RegisterThenLogInKeepsNoPasswordInTheClear()
     {
         var b = LoggedIn("小明");
+        Assert.DoesNotContain("pass-word", b.Cookies.GetCookieHeader(Browser.Root));
         b.Get("bbs/login.aspx");
         Assert.Contains("用户名或密码错误", b.Post("TextBox1", "小明", "TextBox2", "wrong", "Button1", "登 陆"));
+        Assert.Contains("用户名已存在", b.Post("TextBox1", "小明", "TextBox2", "other", "Button2", "注 册"));
+        Assert.DoesNotContain("pass-word", File.ReadAllText(Environment.GetEnvironmentVariable("SITE_DATA")));
     }
 
     [Fact]

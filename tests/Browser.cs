@@ -12,14 +12,9 @@ using Xunit;
 // A browser for the tests: keeps cookies, and posts a page's form back with its hidden fields.
 public class Browser
 {
-    static readonly Uri Root = new Uri(Environment.GetEnvironmentVariable("SITE_URL") ?? "http://127.0.0.1:8081/");
-    readonly HttpClient http = new HttpClient(new SocketsHttpHandler
-    {
-        CookieContainer = new CookieContainer(),
-        // the BBS cookie holds the user name as UTF-8, as a browser keeps it
-        RequestHeaderEncodingSelector = (name, request) => Encoding.UTF8,
-        ResponseHeaderEncodingSelector = (name, request) => Encoding.UTF8
-    }) { Timeout = TimeSpan.FromMinutes(2) };
+    public static readonly Uri Root = new Uri(Environment.GetEnvironmentVariable("SITE_URL") ?? "http://127.0.0.1:8081/");
+    public readonly CookieContainer Cookies = new CookieContainer();
+    readonly HttpClient http;
     Uri url;
     public string Page;
 
@@ -31,6 +26,17 @@ public class Browser
             try { new HttpClient().GetAsync(Root).Result.EnsureSuccessStatusCode(); return; }
             catch (Exception) { Thread.Sleep(1000); }
         }
+    }
+
+    public Browser()
+    {
+        http = new HttpClient(new SocketsHttpHandler
+        {
+            CookieContainer = Cookies,
+            // the BBS cookie holds the user name as UTF-8, as a browser keeps it
+            RequestHeaderEncodingSelector = (name, request) => Encoding.UTF8,
+            ResponseHeaderEncodingSelector = (name, request) => Encoding.UTF8
+        }) { Timeout = TimeSpan.FromMinutes(2) };
     }
 
     public string Get(string path)

@@ -29,6 +29,10 @@ public partial class bbs_login : System.Web.UI.Page
         {
             Response.Write("<script>alert('注册成功')</script>");
         }
+        else
+        {
+            Response.Write("<script>alert('用户名已存在')</script>");
+        }
     }
 
     //退出

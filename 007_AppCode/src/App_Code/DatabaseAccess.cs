@@ -13,6 +13,7 @@ using System;
 using System.Data;
 using System.Configuration;
 using System.IO;
+using System.Security.Cryptography;
 using System.Data.OleDb;
 
 public class db
@@ -46,13 +47,17 @@ public class db
      //注册
      public static bool reg(String userName, String pass)
      {
+         if (getUserId(userName) != 0)
+         {
+             return false;
+         }
          OleDbConnection con = Con();
          con.Open();
          OleDbCommand myOleDbCommand = new OleDbCommand();
          myOleDbCommand.Connection = con;
          myOleDbCommand.CommandText = "insert into userTable(userName,userPass) values(?,?)";
          myOleDbCommand.Parameters.AddWithValue("@userName", userName ?? "");
-         myOleDbCommand.Parameters.AddWithValue("@userPass", pass ?? "");
+         myOleDbCommand.Parameters.AddWithValue("@userPass", hashPass(pass, null));
          int num = myOleDbCommand.ExecuteNonQuery();
          con.Close();
          return true;
@@ -746,11 +751,11 @@ public class db
 
      public static void SetCookies(String userName, String pass, int expiresDay)
      {
-         //设置cookie的发放与过期
+         //设置cookie的发放与过期，cookie中存加密的登陆票据而不存密码
          HttpCookie Cookie = new HttpCookie("bbsCookie");
 
          Cookie.Values.Add("userName", userName);
-         Cookie.Values.Add("pass", pass);
+         Cookie.Values.Add("ticket", FormsAuthentication.Encrypt(new FormsAuthenticationTicket(userName, true, expiresDay * 24 * 60)));
          Cookie.Expires = DateTime.Now.AddDays(expiresDay);
          HttpContext.Current.Response.Cookies.Add(Cookie);
      }
@@ -761,8 +766,7 @@ public class db
          {
              HttpCookie Cookie = HttpContext.Current.Request.Cookies["bbsCookie"];
              string userName = Cookie.Values["userName"].ToString();
-             string pass = Cookie.Values["pass"].ToString();
-             if (checkUser(userName, pass))
+             if (checkTicket(userName, Cookie.Values["ticket"]))
              {
                  return true;
              }
@@ -778,7 +782,7 @@ public class db
              HttpCookie Cookie = new HttpCookie("bbsCookie");
 
              Cookie.Values.Add("userName", "");
-             Cookie.Values.Add("pass", "");
+             Cookie.Values.Add("ticket", "");
              Cookie.Expires = DateTime.Now.AddDays(-1);
 
              HttpContext.Current.Response.Cookies.Add(Cookie);
@@ -791,8 +795,7 @@ public class db
          {
              HttpCookie Cookie = HttpContext.Current.Request.Cookies["bbsCookie"];
              string userName = Cookie.Values["userName"].ToString();
-             string pass = Cookie.Values["pass"].ToString();
-             if (checkUser(userName, pass))
+             if (checkTicket(userName, Cookie.Values["ticket"]))
              {
                  return userName;
              }
@@ -801,18 +804,36 @@ public class db
 
          return "未登陆";
      }
+     //验证cookie中的登陆票据
+     public static bool checkTicket(String userName, String ticket)
+     {
+         if (String.IsNullOrEmpty(ticket))
+         {
+             return false;
+         }
+         FormsAuthenticationTicket t = FormsAuthentication.Decrypt(ticket);
+         return t != null && !t.Expired && t.Name == userName;
+     }
+
+     //密码加盐哈希，存为“盐:哈希”；saved为已存的值时用它的盐，为null时取新盐
+     public static String hashPass(String pass, String saved)
+     {
+         Rfc2898DeriveBytes kdf = saved == null ? new Rfc2898DeriveBytes(pass ?? "", 16, 10000)
+             : new Rfc2898DeriveBytes(pass ?? "", Convert.FromBase64String(saved.Split(':')[0]), 10000);
+         return Convert.ToBase64String(kdf.Salt) + ":" + Convert.ToBase64String(kdf.GetBytes(32));
+     }
+
      //验证用户
      public static bool checkUser(String userName, String pass)
      {
          OleDbConnection con = Con();
          con.Open();
-         String sql = "select * from userTable where userName=? and userPass=?";
+         String sql = "select userPass from userTable where userName=?";
 
          OleDbCommand com = new OleDbCommand(sql, con);
          com.Parameters.AddWithValue("@userName", userName ?? "");
-         com.Parameters.AddWithValue("@userPass", pass ?? "");
          OleDbDataReader odr = com.ExecuteReader();
-         bool found = odr.Read();
+         bool found = odr.Read() && odr[0].ToString() == hashPass(pass, odr[0].ToString());
          odr.Close();
          con.Close();
          return found;

@@ -18,6 +18,10 @@ public class admin_BBS_bk : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["user"] == null)
+        {
+            Response.Redirect("login.aspx");
+        }
         if (!IsPostBack && Request.QueryString["menuID"] != null)
         {
             string id = Request.QueryString["menuID"].ToString();

@@ -19,7 +19,10 @@ public class admin_BBS_bk_Add : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
-
+        if (Session["user"] == null)
+        {
+            Response.Redirect("login.aspx");
+        }
     }
     protected void DropDownList1_SelectedIndexChanged(object sender, EventArgs e)
     {

@@ -27,6 +27,10 @@ public class admin_DL_Add : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["user"] == null)
+        {
+            Response.Redirect("login.aspx");
+        }
         if (!IsPostBack && Request.QueryString["softID"] != null)
         {
             int softID = int.Parse(Request.QueryString["softID"].ToString());
@@ -37,6 +41,7 @@ public class admin_DL_Add : System.Web.UI.Page
             Image1.ImageUrl = ds.Tables[0].Rows[0][3].ToString();
             DropDownList1.SelectedValue = ds.Tables[0].Rows[0][4].ToString();
             TextBox4.Text = ds.Tables[0].Rows[0][6].ToString();
+            TextBox5.Text = ds.Tables[0].Rows[0][7].ToString();
             Label1.Text = System.DateTime.Now.ToShortDateString();
             TextBox3.Text = ds.Tables[0].Rows[0][5].ToString();
         }
@@ -59,7 +64,7 @@ public class admin_DL_Add : System.Web.UI.Page
         {
             Response.Write("<script>alert('添加成功')</script>");
         }
-        else if (db.DL_Modify(TextBox1.Text, TextBox2.Text, "~/softImg/" + FileUpload2.FileName, DropDownList1.SelectedItem.Value.ToString(), TextBox3.Text, TextBox4.Text, TextBox5.Text, Label1.Text, theID))
+        else if (db.DL_Modify(TextBox1.Text, TextBox2.Text, FileUpload2.HasFile ? "~/softImg/" + FileUpload2.FileName : Image1.ImageUrl, DropDownList1.SelectedItem.Value.ToString(), TextBox3.Text, TextBox4.Text, TextBox5.Text, Label1.Text, theID))
         {
             Response.Write("<script>alert('修改成功')</script>");
         }

@@ -19,6 +19,10 @@ public class admin_DL_menu : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["user"] == null)
+        {
+            Response.Redirect("login.aspx");
+        }
         if (!IsPostBack&&Request.QueryString["menuID"]!=null)
         {
             string menuid = Request.QueryString["menuID"].ToString();

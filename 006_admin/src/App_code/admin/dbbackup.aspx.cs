@@ -22,7 +22,10 @@ public class admin_dbbackup : System.Web.UI.Page
         }
         // 定义后缀
         string houzhui = System.DateTime.Now.ToShortDateString().Replace("-", "").Replace("/", "").Trim();
-        TextBox1.Text = houzhui + ".mdb";
+        if (!IsPostBack)
+        {
+            TextBox1.Text = houzhui + ".mdb";
+        }
     }
     protected void Button1_Click(object sender, EventArgs e)
     {
