@@ -2,15 +2,13 @@
 SITE = build/site
 PORT = 8080
 FCGI = 9000
-SCHEMA = 003_App/src/App/App_Data/schema.sql
-SOURCES = $(shell find 00[1-7]_* stubs -name '*.cs')
-# each part's source folder and the URL folder its markup is served from (and the xprint stand-in)
-PARTS = 003_App/src/App:. 004_web/src/web:. 001_part/src:part 002_bbs/src/bbs:bbs \
-	005_downLoad/src/downLoad:download 006_admin/src/App_code/admin:admin stubs:download
+SCHEMA = App/App_Data/schema.sql
+SOURCES = $(shell find App stubs -name '*.cs')
 
+# the markup is laid out as in App/, and the download folder gets the xprint stand-in
 all: $(SITE)/bin/site.dll $(SITE)/App_Data/data.mdb
-	for p in $(PARTS); do mkdir -p $(SITE)/$${p#*:}; \
-		find $${p%:*} -maxdepth 1 -type f ! -name '*.cs' -exec cp {} $(SITE)/$${p#*:}/ \; ; done
+	cd App && find . -type f ! -name '*.cs' ! -path './App_Data/*' -exec cp --parents {} $(abspath $(SITE))/ \;
+	cp stubs/xprint.js $(SITE)/download/
 	mkdir -p $(SITE)/backup $(SITE)/softfile $(SITE)/softImg
 
 $(SITE)/bin/site.dll: $(SOURCES)
