@@ -8,13 +8,8 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-
-using System;
-using System.Data;
-using System.Configuration;
 using System.IO;
 using System.Security.Cryptography;
-using System.Data.OleDb;
 
 public class db
 {
@@ -58,7 +53,7 @@ public class db
          myOleDbCommand.CommandText = "insert into userTable(userName,userPass) values(?,?)";
          myOleDbCommand.Parameters.AddWithValue("@userName", userName ?? "");
          myOleDbCommand.Parameters.AddWithValue("@userPass", hashPass(pass, null));
-         int num = myOleDbCommand.ExecuteNonQuery();
+         myOleDbCommand.ExecuteNonQuery();
          con.Close();
          return true;
      }
@@ -81,9 +76,9 @@ public class db
          OleDbCommand com = new OleDbCommand();
          com.Connection = con;
          com.CommandText = "select menuName from menu where menuID=" + menuID;
-         String meunName = com.ExecuteScalar().ToString();
+         String menuName = com.ExecuteScalar().ToString();
          con.Close();
-         return meunName;
+         return menuName;
      }
 
      public static String getKeyWord(int artID)
@@ -217,9 +212,9 @@ public class db
          con.Open();
          String sql = "select adContent from adTable where adID=" + adID;
          OleDbCommand com = new OleDbCommand(sql, con);
-         String flag = com.ExecuteScalar().ToString();
+         String adContent = com.ExecuteScalar().ToString();
          con.Close();
-         return flag;
+         return adContent;
      }
 
      public static String getAdContentByMenuId(int menuID)
@@ -228,9 +223,9 @@ public class db
          con.Open();
          String sql = "select adContent from adTable where admenuID=" + menuID;
          OleDbCommand com = new OleDbCommand(sql, con);
-         String flag = com.ExecuteScalar().ToString();
+         String adContent = com.ExecuteScalar().ToString();
          con.Close();
-         return flag;
+         return adContent;
 
      }
      public static bool modifyAD(int adID, String adContent)
@@ -605,7 +600,7 @@ public class db
          con.Open();
          OleDbCommand com = new OleDbCommand();
          com.Connection = con;
-         com.CommandText = "select menuName from BBS_menu where menuID=" + menuID + "";
+         com.CommandText = "select menuName from BBS_menu where menuID=" + menuID;
          String menuName = com.ExecuteScalar().ToString();
          con.Close();
          return menuName;
@@ -657,7 +652,7 @@ public class db
          return ntTitle;
      }
 
-     public static int getMenuID(int ntID)
+     public static int getBBSMenuID(int ntID)
      {
          OleDbConnection con = Con();
          con.Open();

@@ -15,7 +15,7 @@ public partial class bbs_showDetail : System.Web.UI.Page
         if (Request.QueryString["ntID"] != null)
         {
             ntID = int.Parse(Request.QueryString["ntID"].ToString());
-            int menuID = db.getMenuID(ntID);
+            int menuID = db.getBBSMenuID(ntID);
             Label3.Text = db.getNtTitle(ntID);
             HyperLink1.Text = db.getBBSMenuName(menuID);
             HyperLink1.NavigateUrl = "showList.aspx?menuID=" + menuID;
