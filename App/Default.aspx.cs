@@ -16,8 +16,8 @@ public partial class _Default : System.Web.UI.Page
         {
             Label2.Text = db.getGg();
             DataSet ds = db.getArticleTop();
-            string con = ds.Tables[0].Rows[0][4].ToString();
-            Label5.Text = "[" + ds.Tables[0].Rows[0][1].ToString() + "] " + (con.Length > 50 ? con.Substring(0, 50) : con) + "...";
+            string content = ds.Tables[0].Rows[0][4].ToString();
+            Label5.Text = "[" + ds.Tables[0].Rows[0][1].ToString() + "] " + (content.Length > 50 ? content.Substring(0, 50) : content) + "...";
             HyperLink4.NavigateUrl = "showDetail.aspx?artID=" + ds.Tables[0].Rows[0][0].ToString();
             Repeater1.DataSource = db.getArticleTop5();
             Repeater1.DataBind();
